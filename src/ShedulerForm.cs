@@ -1094,7 +1094,7 @@ namespace ShedulerFormApp
 
             dt1 = new DateTime(sDate.y, sDate.m, sDate.d, SwitchDescriptor.Hour, SwitchDescriptor.Min, 0);
 
-            if (dt1.DayOfYear != 366)
+            if (err == 0 && dt1.DayOfYear != 366)
             { err = -4; return; }
 
         }
@@ -1432,7 +1432,7 @@ namespace ShedulerFormApp
         private void save_table_to_pdf(int dir,ref DataGridView dvg)
         {
             // Arial with IDENTITY_H encoding is used so the Cyrillic text renders in the PDF.
-            BaseFont baseFont = BaseFont.CreateFont(@"C:\Windows\Fonts\arial.ttf",
+            BaseFont baseFont = BaseFont.CreateFont(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "arial.ttf"),
                 BaseFont.IDENTITY_H, false);
             iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
             iTextSharp.text.Font font_red = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL,
@@ -1458,9 +1458,10 @@ namespace ShedulerFormApp
             pdfDoc.Open();
 
 
-            BaseColor color = null;
             System.Drawing.Image im = global::ShedulerFormApp.Properties.Resources.SolnoniaTM_logo;
-            iTextSharp.text.Image pic=iTextSharp.text.Image.GetInstance(im, color);
+            MemoryStream logo = new MemoryStream();
+            im.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            iTextSharp.text.Image pic=iTextSharp.text.Image.GetInstance(logo.ToArray());
             pic.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
             pdfDoc.Add(pic);
 
@@ -1567,6 +1568,7 @@ namespace ShedulerFormApp
             this.выгрузитьРасписаниеВPDFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.About_ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Help_ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.label8 = new System.Windows.Forms.Label();
             this.label_curr_str = new System.Windows.Forms.Label();
@@ -1621,7 +1623,7 @@ namespace ShedulerFormApp
             this.dataGridView1.Location = new System.Drawing.Point(339, 32);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersVisible = false;
-            this.dataGridView1.RowTemplate.Height = 14;
+            this.dataGridView1.RowTemplate.Height = 18;
             this.dataGridView1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dataGridView1.Size = new System.Drawing.Size(161, 367);
             this.dataGridView1.TabIndex = 2;
@@ -1865,7 +1867,8 @@ namespace ShedulerFormApp
             // aboutToolStripMenuItem
             // 
             this.aboutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.About_ToolStripMenuItem});
+            this.About_ToolStripMenuItem,
+            this.Help_ToolStripMenuItem});
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Size = new System.Drawing.Size(52, 20);
             this.aboutToolStripMenuItem.Text = "About";
@@ -1876,6 +1879,13 @@ namespace ShedulerFormApp
             this.About_ToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
             this.About_ToolStripMenuItem.Text = "О программе";
             this.About_ToolStripMenuItem.Click += new System.EventHandler(this.About_ToolStripMenuItem_Click_1);
+            // 
+            // Help_ToolStripMenuItem
+            // 
+            this.Help_ToolStripMenuItem.Name = "Help_ToolStripMenuItem";
+            this.Help_ToolStripMenuItem.Size = new System.Drawing.Size(149, 22);
+            this.Help_ToolStripMenuItem.Text = "Help";
+            this.Help_ToolStripMenuItem.Click += new System.EventHandler(this.Help_ToolStripMenuItem_Click);
             // 
             // openFileDialog1
             // 
@@ -2059,7 +2069,7 @@ namespace ShedulerFormApp
             this.dataGridView2.Location = new System.Drawing.Point(506, 32);
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowHeadersVisible = false;
-            this.dataGridView2.RowTemplate.Height = 14;
+            this.dataGridView2.RowTemplate.Height = 18;
             this.dataGridView2.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dataGridView2.Size = new System.Drawing.Size(161, 367);
             this.dataGridView2.TabIndex = 25;
@@ -2104,7 +2114,7 @@ namespace ShedulerFormApp
             // saveFileDialog1
             // 
             this.saveFileDialog1.DefaultExt = "shd";
-            this.saveFileDialog1.Filter = "shd files (.shd)|*shd";
+            this.saveFileDialog1.Filter = "shd files (.shd)|*.shd";
             this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
             // 
             // buttCheckGrid
@@ -2281,6 +2291,7 @@ namespace ShedulerFormApp
         private System.Windows.Forms.NumericUpDown numericUpDown_minutes;
         private System.Windows.Forms.NumericUpDown numericUpDown_hours;
         private System.Windows.Forms.ToolStripMenuItem About_ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem Help_ToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn Date;
         private System.Windows.Forms.DataGridViewTextBoxColumn Time;
         private System.Windows.Forms.Label label12;
