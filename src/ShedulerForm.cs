@@ -116,7 +116,7 @@ namespace ShedulerFormApp
             // Layout read here: six header bytes (year within the century, month, day, hour,
             // minute, second), then two 16-bit fields and one 32-bit field, all big-endian. After
             // that come two tables, each a 16-bit count followed by 16-bit switch descriptors.
-            BinaryReader bin_hdl = new BinaryReader(File.Open(path, FileMode.Open));
+            BinaryReader bin_hdl = new BinaryReader(new MemoryStream(File.ReadAllBytes(path)));
 
             ShHeader.begin_year = (byte)bin_hdl.ReadByte();
             ShHeader.begin_month = (byte)bin_hdl.ReadByte();
@@ -513,7 +513,7 @@ namespace ShedulerFormApp
 				else
 					dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.BackColor = Color.LightCyan;
 				
-				label17.Text = (dgv.RowCount-1).ToString();
+				(dgv == dataGridView2 ? label21 : label17).Text = (dgv.RowCount-1).ToString();
 				return 0;
 			}
 			
@@ -647,7 +647,7 @@ namespace ShedulerFormApp
                 // With an empty table t becomes -1, and this check skips the removal.
                 if (t >= 0)
                     dataGridView1.Rows.RemoveAt(t);
-                label17.Text = (dataGridView1.RowCount).ToString();
+                label17.Text = (dataGridView1.RowCount - 1).ToString();
             }
             if (Chanel_curr == 1)
             {
@@ -659,7 +659,7 @@ namespace ShedulerFormApp
                 }
                 if (t >= 0)
                     dataGridView2.Rows.RemoveAt(t);
-                label21.Text = (dataGridView2.RowCount).ToString();
+                label21.Text = (dataGridView2.RowCount - 1).ToString();
             }
         }
 
@@ -1401,7 +1401,14 @@ namespace ShedulerFormApp
             }
 			if (fl_need_load == 1)
             {
-                Load_Sch_from_file(path);
+                try
+                {
+                    Load_Sch_from_file(path);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Ошибка чтения файла расписания: " + ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 fl_need_load = 0;
             }
             textBox_fw.Visible = false;
@@ -1422,10 +1429,10 @@ namespace ShedulerFormApp
                 save_table_to_pdf(2, ref dataGridView2);
                 MessageBox.Show("Отчет PDF сформирован!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                MessageBox.Show("Отсутствует файл itextsharp.dll ", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Ошибка формирования отчета PDF: " + ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1454,74 +1461,78 @@ namespace ShedulerFormApp
             path = Path.Combine(path, pdf_name);
 
             iTextSharp.text.Document pdfDoc = new iTextSharp.text.Document();
-            PdfWriter.GetInstance(pdfDoc, new FileStream(path, FileMode.Create));
-            pdfDoc.Open();
-
-
-            System.Drawing.Image im = global::ShedulerFormApp.Properties.Resources.SolnoniaTM_logo;
-            MemoryStream logo = new MemoryStream();
-            im.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
-            iTextSharp.text.Image pic=iTextSharp.text.Image.GetInstance(logo.ToArray());
-            pic.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
-            pdfDoc.Add(pic);
-
-            // Three columns are used: date, time and action. The heading cell spans all three.
-            PdfPTable tb1 = new PdfPTable(3);
-
-            String t="-----------------------------------------------------------------------------------------------";
-            pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
-            t = "Файл создан программой \"Редактор расписания для БРИЗ-РВ\"";
-            pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
-            t = "(с) 2016 Pridarex ТМ";
-            pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
-            String t1 = "Дата/время создания файла: {0:00}/{1:00}/{2} {3:00}:{4:00} ";
-            t = String.Format(t1, dt.Day, dt.Month, dt.Year, dt.Hour, dt.Minute);
-            pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
-
-            t = "----------------------------------------------------------------------------------------------\n\n";
-            pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
-
-
-            /*Добавляем иформацию из гридов*/
-            PdfPCell zag = new PdfPCell(new Phrase("Расписание включений и выключений. Направление " + dir.ToString(),
-                new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL,
-                     new BaseColor(Color.Blue))));
-            zag.BackgroundColor = new BaseColor(Color.Wheat);
-            zag.Padding = 5;
-            zag.Colspan = 3;
-            zag.HorizontalAlignment = 1;
-            tb1.AddCell(zag);
-            int ev_type,nline;
-            // The row loop also visits the trailing new-row line. Its type is not on or off, so it
-            // is skipped like gray empty rows, and only real switchings appear in the report.
-            for (int i = 0; i < dvg.RowCount; ++i)
+            // The stream is closed even when the export fails, so the file is not left locked.
+            using (FileStream pdf_stream = new FileStream(path, FileMode.Create))
             {
-                ev_type = this.get_event_type_of_line(i, ref dvg);
-                nline = this.get_date_of_line(i, out dt, ref dvg);
-                switch (ev_type)
+                PdfWriter.GetInstance(pdfDoc, pdf_stream);
+                pdfDoc.Open();
+
+
+                System.Drawing.Image im = global::ShedulerFormApp.Properties.Resources.SolnoniaTM_logo;
+                MemoryStream logo = new MemoryStream();
+                im.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+                iTextSharp.text.Image pic=iTextSharp.text.Image.GetInstance(logo.ToArray());
+                pic.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
+                pdfDoc.Add(pic);
+
+                // Three columns are used: date, time and action. The heading cell spans all three.
+                PdfPTable tb1 = new PdfPTable(3);
+
+                String t="-----------------------------------------------------------------------------------------------";
+                pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
+                t = "Файл создан программой \"Редактор расписания для БРИЗ-РВ\"";
+                pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
+                t = "(с) 2016 Pridarex ТМ";
+                pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
+                String t1 = "Дата/время создания файла: {0:00}/{1:00}/{2} {3:00}:{4:00} ";
+                t = String.Format(t1, dt.Day, dt.Month, dt.Year, dt.Hour, dt.Minute);
+                pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
+
+                t = "----------------------------------------------------------------------------------------------\n\n";
+                pdfDoc.Add(new iTextSharp.text.Paragraph(t, font));
+
+
+                /*Добавляем иформацию из гридов*/
+                PdfPCell zag = new PdfPCell(new Phrase("Расписание включений и выключений. Направление " + dir.ToString(),
+                    new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL,
+                         new BaseColor(Color.Blue))));
+                zag.BackgroundColor = new BaseColor(Color.Wheat);
+                zag.Padding = 5;
+                zag.Colspan = 3;
+                zag.HorizontalAlignment = 1;
+                tb1.AddCell(zag);
+                int ev_type,nline;
+                // The row loop also visits the trailing new-row line. Its type is not on or off, so it
+                // is skipped like gray empty rows, and only real switchings appear in the report.
+                for (int i = 0; i < dvg.RowCount; ++i)
                 {
-                    case (int)EventType.Event_off:                        
-                        t = dt.Day.ToString() + get_month(ref dt);
-                        tb1.AddCell(new Phrase(t, font_red));
-                        t = String.Format("{0:00}:{1:00}", dt.Hour, dt.Minute);
-                        tb1.AddCell(new Phrase(t, font_red));
-                        tb1.AddCell(new Phrase("Выключение", font_red));
-                        break;
-                    case (int)EventType.Event_on:
-                        t = dt.Day.ToString() + get_month(ref dt);
-                        tb1.AddCell(new Phrase(t, font_green));
-                        t = String.Format("{0:00}:{1:00}", dt.Hour, dt.Minute);
-                        tb1.AddCell(new Phrase(t, font_green));
-                        tb1.AddCell(new Phrase("Включение", font_green));
-                        break;
-                    default:
-                        break;
+                    ev_type = this.get_event_type_of_line(i, ref dvg);
+                    nline = this.get_date_of_line(i, out dt, ref dvg);
+                    switch (ev_type)
+                    {
+                        case (int)EventType.Event_off:                        
+                            t = dt.Day.ToString() + get_month(ref dt);
+                            tb1.AddCell(new Phrase(t, font_red));
+                            t = String.Format("{0:00}:{1:00}", dt.Hour, dt.Minute);
+                            tb1.AddCell(new Phrase(t, font_red));
+                            tb1.AddCell(new Phrase("Выключение", font_red));
+                            break;
+                        case (int)EventType.Event_on:
+                            t = dt.Day.ToString() + get_month(ref dt);
+                            tb1.AddCell(new Phrase(t, font_green));
+                            t = String.Format("{0:00}:{1:00}", dt.Hour, dt.Minute);
+                            tb1.AddCell(new Phrase(t, font_green));
+                            tb1.AddCell(new Phrase("Включение", font_green));
+                            break;
+                        default:
+                            break;
+                    }
                 }
-            }
-            pdfDoc.Add(tb1);
+                pdfDoc.Add(tb1);
 
             
-            pdfDoc.Close();
+                pdfDoc.Close();
+            }
         }
 
         private System.ComponentModel.IContainer components = null;
@@ -2011,7 +2022,7 @@ namespace ShedulerFormApp
             // 
             this.numericUpDown_minutes.Location = new System.Drawing.Point(79, 69);
             this.numericUpDown_minutes.Maximum = new decimal(new int[] {
-            60,
+            59,
             0,
             0,
             0});

@@ -147,6 +147,12 @@ namespace ShedulerFormApp.Tests
             Assert.Equal(367, rows.Length);
             Assert.Equal("2012/3/1 06:00 Red", rows[60]);
             Assert.Equal("2012/3/1 18:00 Green", rows[61]);
+
+            // The top of the minutes spinner is still a valid time.
+            NumericUpDown minutes = Field<NumericUpDown>(form, "numericUpDown_minutes");
+            minutes.Value = minutes.Maximum;
+            Click("butt_add_on_Click");
+            Assert.Equal("2012/3/1 06:59 Green", Rows(form.dataGridView1)[61]);
         }
 
         [Fact]
