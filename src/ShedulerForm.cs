@@ -118,12 +118,12 @@ namespace ShedulerFormApp
             // that come two tables, each a 16-bit count followed by 16-bit switch descriptors.
             BinaryReader bin_hdl = new BinaryReader(new MemoryStream(File.ReadAllBytes(path)));
 
-            ShHeader.begin_year = (byte)bin_hdl.ReadByte();
-            ShHeader.begin_month = (byte)bin_hdl.ReadByte();
-            ShHeader.begin_day = (byte)bin_hdl.ReadByte();
-            ShHeader.begin_hour = (byte)bin_hdl.ReadByte();
-            ShHeader.begin_min = (byte)bin_hdl.ReadByte();
-            ShHeader.begin_sec = (byte)bin_hdl.ReadByte();
+            ShHeader.begin_year = bin_hdl.ReadByte();
+            ShHeader.begin_month = bin_hdl.ReadByte();
+            ShHeader.begin_day = bin_hdl.ReadByte();
+            ShHeader.begin_hour = bin_hdl.ReadByte();
+            ShHeader.begin_min = bin_hdl.ReadByte();
+            ShHeader.begin_sec = bin_hdl.ReadByte();
 
             // The file stores multi-byte fields high byte first, so each 16-bit value is
             // byte-swapped after reading (0x0016 on disk is read as 0x1600 and swapped back to
@@ -166,13 +166,13 @@ namespace ShedulerFormApp
                 // the day. A descriptor with neither bit 11 nor bit 12 set is an empty placeholder
                 // for that day.
                 sw_descr = swap_bytes(bin_hdl.ReadUInt16());
-                SwitchDescriptor.MinNum = (ushort)(sw_descr & 0x07FF);
-                SwitchDescriptor.OnFlag = (byte)((sw_descr >> 11) & 0x0001);
-                SwitchDescriptor.OffFlag = (byte)((sw_descr >> 12) & 0x0001);
-                SwitchDescriptor.EndFlag = (byte)((sw_descr >> 15) & 0x0001);
+                SwitchDescriptor.MinNum = sw_descr & 0x07FF;
+                SwitchDescriptor.OnFlag = (sw_descr >> 11) & 0x0001;
+                SwitchDescriptor.OffFlag = (sw_descr >> 12) & 0x0001;
+                SwitchDescriptor.EndFlag = (sw_descr >> 15) & 0x0001;
                 // Example: MinNum 1095 gives 18:15.
-                SwitchDescriptor.Hour = (byte)(SwitchDescriptor.MinNum / 60);
-                SwitchDescriptor.Min = (byte)(SwitchDescriptor.MinNum % 60);
+                SwitchDescriptor.Hour = SwitchDescriptor.MinNum / 60;
+                SwitchDescriptor.Min = SwitchDescriptor.MinNum % 60;
                
                 dataGridView1.Rows.Add();
                 dataGridView1.Rows[j].Selected = true;
@@ -243,12 +243,12 @@ namespace ShedulerFormApp
             while (true)
             {
                 sw_descr = swap_bytes(bin_hdl.ReadUInt16());
-                SwitchDescriptor.MinNum = (ushort)(sw_descr & 0x07FF);
-                SwitchDescriptor.OnFlag = (byte)((sw_descr >> 11) & 0x0001);
-                SwitchDescriptor.OffFlag = (byte)((sw_descr >> 12) & 0x0001);
-                SwitchDescriptor.EndFlag = (byte)((sw_descr >> 15) & 0x0001);
-                SwitchDescriptor.Hour = (byte)(SwitchDescriptor.MinNum / 60);
-                SwitchDescriptor.Min = (byte)(SwitchDescriptor.MinNum % 60);
+                SwitchDescriptor.MinNum = sw_descr & 0x07FF;
+                SwitchDescriptor.OnFlag = (sw_descr >> 11) & 0x0001;
+                SwitchDescriptor.OffFlag = (sw_descr >> 12) & 0x0001;
+                SwitchDescriptor.EndFlag = (sw_descr >> 15) & 0x0001;
+                SwitchDescriptor.Hour = SwitchDescriptor.MinNum / 60;
+                SwitchDescriptor.Min = SwitchDescriptor.MinNum % 60;
 
                 dataGridView2.Rows.Add();
                 dataGridView2.Rows[j].Selected = true;
@@ -591,8 +591,8 @@ namespace ShedulerFormApp
 
             s = dataGridView1[1, t].Value.ToString();
             words = s.Split(':');
-            numericUpDown_hours.Value = (decimal)Convert.ToInt32(words[0]);
-            numericUpDown_minutes.Value = (decimal)Convert.ToInt32(words[1]);
+            numericUpDown_hours.Value = Convert.ToInt32(words[0]);
+            numericUpDown_minutes.Value = Convert.ToInt32(words[1]);
             label_curr_str.Text = dataGridView1.CurrentRow.Index.ToString();
             label18.Text = (dataGridView1.RowCount - 1).ToString();
             label17.Text = (dataGridView1.RowCount - 1).ToString();
@@ -621,8 +621,8 @@ namespace ShedulerFormApp
 
             s = dataGridView2[1, t].Value.ToString();
             words = s.Split(':');
-            numericUpDown_hours.Value = (decimal)Convert.ToInt32(words[0]);
-            numericUpDown_minutes.Value = (decimal)Convert.ToInt32(words[1]);
+            numericUpDown_hours.Value = Convert.ToInt32(words[0]);
+            numericUpDown_minutes.Value = Convert.ToInt32(words[1]);
             label_curr_str.Text = dataGridView2.CurrentRow.Index.ToString();
             label18.Text = (dataGridView2.RowCount - 1).ToString();
             label21.Text = (dataGridView2.RowCount - 1).ToString();
@@ -770,8 +770,8 @@ namespace ShedulerFormApp
             ShHeader.begin_min = 0x00;
             ShHeader.begin_sec = 0x00;
 
-            ShHeader.Number_of_days = (UInt16)366;
-            ShHeader.Shedule_version = (UInt16)0x0001;
+            ShHeader.Number_of_days = 366;
+            ShHeader.Shedule_version = 0x0001;
             // Size in 16-bit words: 7 header words (three for the six date bytes, one each for day
             // count and version, two for the size) plus, for each table, one count word and one
             // word per event. Example: 400 and 380 events give 400+1+380+1+7 = 789.
@@ -792,12 +792,12 @@ namespace ShedulerFormApp
 
             BinaryWriter bin_hdl = new BinaryWriter(new FileStream(path, FileMode.Create));
 
-            bin_hdl.Write((byte)ShHeader.begin_year);
-            bin_hdl.Write((byte)ShHeader.begin_month);
-            bin_hdl.Write((byte)ShHeader.begin_day);
-            bin_hdl.Write((byte)ShHeader.begin_hour);
-            bin_hdl.Write((byte)ShHeader.begin_min);
-            bin_hdl.Write((byte)ShHeader.begin_sec);
+            bin_hdl.Write(ShHeader.begin_year);
+            bin_hdl.Write(ShHeader.begin_month);
+            bin_hdl.Write(ShHeader.begin_day);
+            bin_hdl.Write(ShHeader.begin_hour);
+            bin_hdl.Write(ShHeader.begin_min);
+            bin_hdl.Write(ShHeader.begin_sec);
             bin_hdl.Write(swap_bytes(ShHeader.Number_of_days));
             bin_hdl.Write(swap_bytes(ShHeader.Shedule_version));
             bin_hdl.Write(change_bytes_order(ShHeader.Shedule_size));
@@ -824,7 +824,7 @@ namespace ShedulerFormApp
                 SwitchDescriptor.Min = Convert.ToInt32(words[1]);
                 // Minute of the day, for example 18:15 gives 1095. Only the low 11 bits are
                 // stored.
-                SwitchDescriptor.MinNum = (ushort)(SwitchDescriptor.Hour*60 + SwitchDescriptor.Min);
+                SwitchDescriptor.MinNum = SwitchDescriptor.Hour*60 + SwitchDescriptor.Min;
                 // The event type is taken from the row colour. Any colour other than red or green
                 // is written as an empty descriptor.
                 if (dataGridView1.Rows[t].DefaultCellStyle.ForeColor == Color.Red)
@@ -887,7 +887,7 @@ namespace ShedulerFormApp
                 words = s.Split(':');
                 SwitchDescriptor.Hour = Convert.ToInt32(words[0]);
                 SwitchDescriptor.Min = Convert.ToInt32(words[1]);
-                SwitchDescriptor.MinNum = (ushort)(SwitchDescriptor.Hour * 60 + SwitchDescriptor.Min);
+                SwitchDescriptor.MinNum = SwitchDescriptor.Hour * 60 + SwitchDescriptor.Min;
                 if (dataGridView2.Rows[t].DefaultCellStyle.ForeColor == Color.Red)
                 {
                     SwitchDescriptor.OffFlag = 1;
@@ -1310,8 +1310,8 @@ namespace ShedulerFormApp
                 SunTimes.Instance.CalculateSunRiseSetTimes(lat, lon, t_zone, date, ref sunrise, ref sunset, ref isSunrise, ref isSunset);
                 // For example, a sunrise of 07:10 with prev_min 35 gives an off event at 06:35,
                 // and a sunset of 17:40 with post_min 35 gives an on event at 18:15.
-                sunrise = sunrise.AddMinutes((double)(-1 * this.prev_min));
-                sunset = sunset.AddMinutes((double)this.post_min);
+                sunrise = sunrise.AddMinutes(-1 * this.prev_min);
+                sunset = sunset.AddMinutes(this.post_min);
                 String d=null, t=null;
                 d = "2012" + '/' + date.Month.ToString() + '/' + date.Day.ToString();
                 t = String.Format("{0:00}:{1:00}",sunset.Hour,sunset.Minute);
