@@ -333,8 +333,6 @@ namespace ShedulerFormApp
         /// </summary>
         private static void n2dat(int n, ref date_t date)
         {
-            int ND = n;
-            int TY = date.y;
             bool vis;
             int[] DAY = { 31, 0, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31};
 
@@ -342,20 +340,19 @@ namespace ShedulerFormApp
 
             // This is the Gregorian rule: years divisible by 4 are leap years, except centuries,
             // unless the century is divisible by 400.
-            if ((TY % 4) == 0 && (TY % 100) != 0 || (TY % 400) == 0) { vis = true; DAY[1] = 29; }
+            if ((date.y % 4) == 0 && (date.y % 100) != 0 || (date.y % 400) == 0) { vis = true; DAY[1] = 29; }
             else { vis = false; DAY[1] = 28; }
 
-            if (ND >= 1 && ND <= (vis == true ? 366 : 365))
+            if (n >= 1 && n <= (vis == true ? 366 : 365))
             {
-                int[] mDay = DAY;
                 int d = 0;
                 int m = 0;
                 // The loop walks past month lengths until the running total reaches n. The
                 // subtraction then steps back one month to get the day within it.
-                while (d < ND)
-                    d += mDay[m++];
-                d -= mDay[--m];
-                d = ND - d;
+                while (d < n)
+                    d += DAY[m++];
+                d -= DAY[--m];
+                d = n - d;
                 date.m = m + 1;
                 date.d = d;
             }
@@ -434,8 +431,7 @@ namespace ShedulerFormApp
 				words = s.Split(':');
 				int HH = Convert.ToInt32(words[0]);
 				int MM = Convert.ToInt32(words[1]);
-				DateTime dt = new DateTime(2012, mm, dd,HH,MM,0);
-				date_of_lines = dt;
+				date_of_lines = new DateTime(2012, mm, dd,HH,MM,0);
 				
 				}
 				catch (FormatException)
@@ -492,7 +488,7 @@ namespace ShedulerFormApp
 			private int PlaceEvent(DateTime date_ins,int event_type,ref DataGridView dgv)
 			{
 				int nline=0;
-				int rc = GetStrNum_inTables(date_ins, out nline,ref dgv);
+				GetStrNum_inTables(date_ins, out nline,ref dgv);
 				dgv.Rows[nline].Selected = true;
 				// The insertion point is made the current row first. After Insert pushes it down
 				// by one, the new row is at CurrentRow.Index-1, and every style line below relies
@@ -936,8 +932,7 @@ namespace ShedulerFormApp
         /// </summary>
         private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
         {
-            DateTime dt = new DateTime(2012, dateTimePicker1.Value.Month, dateTimePicker1.Value.Day);
-            dateTimePicker1.Value = dt;
+            dateTimePicker1.Value = new DateTime(2012, dateTimePicker1.Value.Month, dateTimePicker1.Value.Day);
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1378,7 +1373,7 @@ namespace ShedulerFormApp
 			dataGridView2.Rows.Clear();
 			for (int i=0;i<rows - 1;i++)
 			{
-				int rc = get_date_of_line(i, out dt, ref dataGridView1);
+				get_date_of_line(i, out dt, ref dataGridView1);
 				ev_type = get_event_type_of_line(i, ref dataGridView1);
 				PlaceEvent(dt, ev_type,ref dataGridView2);
 			}
@@ -1501,13 +1496,13 @@ namespace ShedulerFormApp
                 zag.Colspan = 3;
                 zag.HorizontalAlignment = 1;
                 tb1.AddCell(zag);
-                int ev_type,nline;
+                int ev_type;
                 // The row loop also visits the trailing new-row line. Its type is not on or off, so it
                 // is skipped like gray empty rows, and only real switchings appear in the report.
                 for (int i = 0; i < dvg.RowCount; ++i)
                 {
                     ev_type = this.get_event_type_of_line(i, ref dvg);
-                    nline = this.get_date_of_line(i, out dt, ref dvg);
+                    this.get_date_of_line(i, out dt, ref dvg);
                     switch (ev_type)
                     {
                         case (int)EventType.Event_off:                        
