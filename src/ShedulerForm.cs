@@ -496,9 +496,9 @@ namespace ShedulerFormApp
 				dgv.CurrentCell = dgv[0, nline];
 				string s = date_ins.Year.ToString() + '/' + date_ins.Month.ToString() + '/' + date_ins.Day.ToString();
 				dgv.Rows.Insert(dgv.CurrentRow.Index, s, date_ins.Hour.ToString("00") + ":" + date_ins.Minute.ToString("00"));
-				if (event_type == 0) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Red;
-				if (event_type == 1) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Green;
-				if (event_type == 2) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Gray;
+				if (event_type == (int)EventType.Event_off) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Red;
+				if (event_type == (int)EventType.Event_on) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Green;
+				if (event_type == (int)EventType.Event_empty) dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.ForeColor = Color.Gray;
 				dgv.Rows[dgv.CurrentRow.Index-1].DefaultCellStyle.Font = new Font(dgv.DefaultCellStyle.Font, FontStyle.Bold);
 				int day_in_year=date_ins.DayOfYear;
 				// Background here depends on whether the day of the year is odd or even. The
